@@ -1,0 +1,11 @@
+using System.Runtime.InteropServices;
+using System.Runtime.CompilerServices;
+using Microsoft.VisualC;
+namespace CToolkit {
+[Microsoft.VisualC.DebugInfoInPDB]
+[Microsoft.VisualC.MiscellaneousBits(64)]
+[System.Runtime.CompilerServices.NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 484)]
+internal struct NCOADisplayInfo {
+}
+}
