@@ -11,17 +11,17 @@ return Marshal.AllocHGlobal((IntPtr)size).ToPointer();
 public unsafe static void delete(void* ptr) {
 Marshal.FreeHGlobal((IntPtr)ptr);
 }
-public unsafe static void nz(void* ptr) {
+public unsafe static void delete_array(void* ptr) {
 Marshal.FreeHGlobal((IntPtr)ptr);
 }
-public unsafe static String mv(sbyte* text, sbyte* length) {
+public unsafe static String InternalAnsiToStringHelper(sbyte* text, sbyte* length) {
 return Marshal.PtrToStringAnsi((IntPtr)text, (int)length);
 }
-public unsafe static void lz(std.NativeCopyOps* i, std.NativeCopyOps* s) {
-*i = *s;
+public unsafe static void copy_assign(std.NativeCopyOps* target, std.NativeCopyOps* source) {
+*target = *source;
 }
-public unsafe static void ov(std.NativeMoveOps* i, std.NativeMoveOps* s) {
-*i = *s;
+public unsafe static void move_assign(std.NativeMoveOps* target, std.NativeMoveOps* source) {
+*target = *source;
 }
 [DllImport("NCOATools", CallingConvention = CallingConvention.Cdecl)]
 public static extern int NCOAToolsInit(int mode);

@@ -13,8 +13,8 @@ internal struct NativeMoveOps {
 /// Both pointers must refer to live native instances; this method checks neither.
 /// </summary>
 [System.Runtime.CompilerServices.SpecialName]
-public unsafe static void MoveAssign(NativeMoveOps* i, NativeMoveOps* s) {
-Module1.ov(i, s);
+public unsafe static void MoveAssign(NativeMoveOps* target, NativeMoveOps* source) {
+Module1.move_assign(target, source);
 }
 }
 }
@@ -72,7 +72,7 @@ while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - (sbyte*)this.@_pCustomer);
 // The length passed excludes the terminating zero.
-return Module1.mv((sbyte*)this.@_pCustomer, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer, length);
 }
 }
 public unsafe String listProcessorStreet {
@@ -89,7 +89,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 50));
-return Module1.mv((sbyte*)this.@_pCustomer + 50, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 50, length);
 }
 }
 public unsafe String listProcessorLastLine {
@@ -106,7 +106,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 130));
-return Module1.mv((sbyte*)this.@_pCustomer + 130, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 130, length);
 }
 }
 public unsafe String listProcessorPhone {
@@ -123,7 +123,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 180));
-return Module1.mv((sbyte*)this.@_pCustomer + 180, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 180, length);
 }
 }
 public unsafe String mailerName {
@@ -140,7 +140,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 230));
-return Module1.mv((sbyte*)this.@_pCustomer + 230, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 230, length);
 }
 }
 public unsafe String mailerStreet {
@@ -157,7 +157,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 280));
-return Module1.mv((sbyte*)this.@_pCustomer + 280, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 280, length);
 }
 }
 public unsafe String mailerLastLine {
@@ -174,7 +174,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 360));
-return Module1.mv((sbyte*)this.@_pCustomer + 360, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 360, length);
 }
 }
 public unsafe String mailerPhone {
@@ -191,7 +191,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 410));
-return Module1.mv((sbyte*)this.@_pCustomer + 410, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 410, length);
 }
 }
 /// <summary>
@@ -241,7 +241,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - (sbyte*)this.@_pInfo);
-return Module1.mv((sbyte*)this.@_pInfo, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo, length);
 }
 }
 public unsafe String PAFName {
@@ -258,7 +258,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 80));
-return Module1.mv((sbyte*)this.@_pInfo + 80, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 80, length);
 }
 }
 public unsafe String userName {
@@ -275,7 +275,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 160));
-return Module1.mv((sbyte*)this.@_pInfo + 160, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 160, length);
 }
 }
 public unsafe String creditsRemaining {
@@ -292,7 +292,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 240));
-return Module1.mv((sbyte*)this.@_pInfo + 240, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 240, length);
 }
 }
 public unsafe String lastUsedDate {
@@ -309,7 +309,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 320));
-return Module1.mv((sbyte*)this.@_pInfo + 320, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 320, length);
 }
 }
 public unsafe String expirationDate {
@@ -326,7 +326,7 @@ pointer = pointer + 1;
 while (*pointer != 0);
 }
 var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 400));
-return Module1.mv((sbyte*)this.@_pInfo + 400, length);
+return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 400, length);
 }
 }
 public unsafe bool accountValid {

@@ -10,8 +10,8 @@ internal struct NativeCopyOps {
 /// Both pointers must refer to live native instances; this method checks neither.
 /// </summary>
 [System.Runtime.CompilerServices.SpecialName]
-public unsafe static void CopyAssign(NativeCopyOps* i, NativeCopyOps* s) {
-Module1.lz(i, s);
+public unsafe static void CopyAssign(NativeCopyOps* target, NativeCopyOps* source) {
+Module1.copy_assign(target, source);
 }
 }
 }

@@ -14,13 +14,13 @@ public static bool _Needs_Context = true;
 internal class NativeBuffer : context_node_base, IDisposable {
 private unsafe void ReleaseBuffer() {
 if (this.@_ptr != null) {
-Module1.nz((void*)this.@_ptr);
+Module1.delete_array((void*)this.@_ptr);
 }
 }
 protected unsafe virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
 if (disposing) {
 if (this.@_ptr != null) {
-Module1.nz((void*)this.@_ptr);
+Module1.delete_array((void*)this.@_ptr);
 }
 }
 else {
