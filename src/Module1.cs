@@ -14,7 +14,7 @@ Marshal.FreeHGlobal((IntPtr)ptr);
 public unsafe static void delete_array(void* ptr) {
 Marshal.FreeHGlobal((IntPtr)ptr);
 }
-public unsafe static String InternalAnsiToStringHelper(sbyte* text, sbyte* length) {
+public unsafe static String InternalAnsiToStringHelper(sbyte* text, long length) {
 return Marshal.PtrToStringAnsi((IntPtr)text, (int)length);
 }
 public unsafe static void copy_assign(std.NativeCopyOps* target, std.NativeCopyOps* source) {

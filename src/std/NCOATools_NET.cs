@@ -40,7 +40,7 @@ public class NCOACustomerData : IDisposable {
 /// </summary>
 public unsafe NCOACustomerData() {
 void* ptr;
-ptr = Module1.@new((uint)460);
+ptr = Module1.@new(460);
 var customer = (CToolkit.NCOACustomerData*)ptr;
 // Offsets 0, 50, 130, 180, 230, 280, 360 and 410 leave gaps of 50, 80, 50, 50, 50, 80, 50 and 50
 // bytes, ending at 460.
@@ -57,7 +57,7 @@ this.@_pCustomer = customer;
 public unsafe String listProcessorName {
 get {
 // Returns null only when the native record pointer itself is null.
-if ((IntPtr)(sbyte*)this.@_pCustomer == IntPtr.Zero) {
+if (this.@_pCustomer == null) {
 return null;
 }
 // Scans to the first zero byte to find the length, so an empty field gives length 0 and "AB"
@@ -70,7 +70,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - (sbyte*)this.@_pCustomer);
+var length = pointer - (sbyte*)this.@_pCustomer;
 // The length passed excludes the terminating zero.
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer, length);
 }
@@ -88,7 +88,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 50));
+var length = pointer - ((sbyte*)this.@_pCustomer + 50);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 50, length);
 }
 }
@@ -105,7 +105,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 130));
+var length = pointer - ((sbyte*)this.@_pCustomer + 130);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 130, length);
 }
 }
@@ -122,7 +122,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 180));
+var length = pointer - ((sbyte*)this.@_pCustomer + 180);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 180, length);
 }
 }
@@ -139,7 +139,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 230));
+var length = pointer - ((sbyte*)this.@_pCustomer + 230);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 230, length);
 }
 }
@@ -156,7 +156,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 280));
+var length = pointer - ((sbyte*)this.@_pCustomer + 280);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 280, length);
 }
 }
@@ -173,7 +173,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 360));
+var length = pointer - ((sbyte*)this.@_pCustomer + 360);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 360, length);
 }
 }
@@ -190,7 +190,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pCustomer + 410));
+var length = pointer - ((sbyte*)this.@_pCustomer + 410);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pCustomer + 410, length);
 }
 }
@@ -216,7 +216,7 @@ public class NCOADisplayInfo : IDisposable {
 /// </summary>
 public unsafe NCOADisplayInfo() {
 void* ptr;
-ptr = Module1.@new((uint)484);
+ptr = Module1.@new(484);
 var info = (CToolkit.NCOADisplayInfo*)ptr;
 this.@_pInfo = info;
 *(sbyte*)ptr = 0;
@@ -228,7 +228,7 @@ this.@_pInfo = info;
 }
 public unsafe String licenseKey {
 get {
-if ((IntPtr)(sbyte*)this.@_pInfo == IntPtr.Zero) {
+if (this.@_pInfo == null) {
 return null;
 }
 // Uses the same zero-terminated length scan as the customer fields.
@@ -240,7 +240,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - (sbyte*)this.@_pInfo);
+var length = pointer - (sbyte*)this.@_pInfo;
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo, length);
 }
 }
@@ -257,7 +257,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 80));
+var length = pointer - ((sbyte*)this.@_pInfo + 80);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 80, length);
 }
 }
@@ -274,7 +274,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 160));
+var length = pointer - ((sbyte*)this.@_pInfo + 160);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 160, length);
 }
 }
@@ -291,7 +291,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 240));
+var length = pointer - ((sbyte*)this.@_pInfo + 240);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 240, length);
 }
 }
@@ -308,7 +308,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 320));
+var length = pointer - ((sbyte*)this.@_pInfo + 320);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 320, length);
 }
 }
@@ -325,7 +325,7 @@ pointer = pointer + 1;
 }
 while (*pointer != 0);
 }
-var length = (sbyte*)(pointer - ((sbyte*)this.@_pInfo + 400));
+var length = pointer - ((sbyte*)this.@_pInfo + 400);
 return Module1.InternalAnsiToStringHelper((sbyte*)this.@_pInfo + 400, length);
 }
 }
@@ -333,7 +333,7 @@ public unsafe bool accountValid {
 [return: MarshalAs(UnmanagedType.U1)]
 get {
 // Only the exact value 1 counts as valid; any other value, including 0, reads as false.
-if (*(int*)((IntPtr)(sbyte*)this.@_pInfo + 480) == 1) {
+if (*(int*)((sbyte*)this.@_pInfo + 480) == 1) {
 return true;
 }
 return false;

@@ -39,8 +39,7 @@ internal class NativeWideString : context_node_base, IDisposable {
 /// which is valid only until Dispose.
 /// </summary>
 public unsafe NativeWideString(char** _to_object, string _from_object) : base() {
-var allocated = Marshal.StringToHGlobalUni(_from_object);
-this.@_ip = allocated;
+this.@_ip = Marshal.StringToHGlobalUni(_from_object);
 *_to_object = (char*)_ip.ToPointer();
 }
 private void ReleaseString() {
