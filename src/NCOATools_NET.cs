@@ -4,20 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Diagnostics.CodeAnalysis;
 using Microsoft.VisualC;
 using msclr.interop;
-namespace std {
-[Microsoft.VisualC.MiscellaneousBits(64)]
-[System.Runtime.CompilerServices.NativeCppClass]
-[Microsoft.VisualC.DebugInfoInPDB]
-internal struct NativeMoveOps {
-/// <summary>
-/// Both pointers must refer to live native instances; this method checks neither.
-/// </summary>
-[System.Runtime.CompilerServices.SpecialName]
-public unsafe static void MoveAssign(NativeMoveOps* target, NativeMoveOps* source) {
-Module1.move_assign(target, source);
-}
-}
-}
 namespace NCOATools_NET {
 /// <summary>
 /// The constructor calls the toolkit initialisation with 0, and Dispose releases nothing.
